@@ -27,6 +27,7 @@ namespace WebApp1
                 }
                 sessionFactory.Close();
 
+                if (l.Count == 0) return;
                 s = (Site)l[0];
                 Label1.Text = s.Id.ToString();
                 TextBox1.Text = s.Name;
@@ -38,6 +39,7 @@ namespace WebApp1
         protected void Button1_Click(object sender, EventArgs e)
         {
 
+            if (Label1.Text == "") return;
             ISessionFactory sessionFactory = new Configuration().Configure().BuildSessionFactory();
             using (ISession session = sessionFactory.OpenSession())
             {
@@ -54,6 +56,7 @@ namespace WebApp1
 
         protected void Button2_Click(object sender, EventArgs e)
         {
+            if (Label1.Text == "") return;
             ISessionFactory sessionFactory = new Configuration().Configure().BuildSessionFactory();
             using (ISession session = sessionFactory.OpenSession())
             {
@@ -64,6 +67,8 @@ namespace WebApp1
 
             }
             sessionFactory.Close();
+            Label1.Text = "";
+            TextBox1.Text = "";
         }
     }
 }
