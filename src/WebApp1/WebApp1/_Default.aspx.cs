@@ -13,24 +13,24 @@ namespace WebApp1
 {
     public partial class _Default : System.Web.UI.Page
     {
-        Site s;
+        Site site;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!Page.IsPostBack)
             {
                 ISessionFactory sessionFactory = new Configuration().Configure().BuildSessionFactory();
-                IList l;
+                IList sites;
                 using (ISession session = sessionFactory.OpenSession())
                 {
-                    l = session.CreateCriteria(typeof(Site)).List();
+                    sites = session.CreateCriteria(typeof(Site)).List();
                     session.Close();
                 }
                 sessionFactory.Close();
 
-                if (l.Count == 0) return;
-                s = (Site)l[0];
-                Label1.Text = s.Id.ToString();
-                TextBox1.Text = s.Name;
+                if (sites.Count == 0) return;
+                site = (Site)sites[0];
+                Label1.Text = site.Id.ToString();
+                TextBox1.Text = site.Name;
             }
             
         }
@@ -43,9 +43,9 @@ namespace WebApp1
             ISessionFactory sessionFactory = new Configuration().Configure().BuildSessionFactory();
             using (ISession session = sessionFactory.OpenSession())
             {
-                s = (Site)session.Load(typeof(Site), Int32.Parse(Label1.Text));
-                s.Name = TextBox1.Text;
-                session.SaveOrUpdate(s);
+                site = (Site)session.Load(typeof(Site), Int32.Parse(Label1.Text));
+                site.Name = TextBox1.Text;
+                session.SaveOrUpdate(site);
                 session.Flush();
                 session.Close();
 
@@ -60,8 +60,8 @@ namespace WebApp1
             ISessionFactory sessionFactory = new Configuration().Configure().BuildSessionFactory();
             using (ISession session = sessionFactory.OpenSession())
             {
-                s = (Site)session.Load(typeof(Site), Int32.Parse(Label1.Text));
-                session.Delete(s);
+                site = (Site)session.Load(typeof(Site), Int32.Parse(Label1.Text));
+                session.Delete(site);
                 session.Flush();
                 session.Close();
 
